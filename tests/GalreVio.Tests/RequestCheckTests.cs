@@ -1,5 +1,6 @@
 using CommonService.PubData;
 using GalreVio.Proc;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace GalreVio.Tests
@@ -9,53 +10,20 @@ namespace GalreVio.Tests
     /// </summary>
     public class RequestCheckTests
     {
-        private static MsgInfo Refused(object req)
+        [Theory]
+        [InlineData("{'tradeType':'','cardNo':'8801000000000001'}", 2001, "交易类型错误")]
+        [InlineData("{'tradeType':'CANCEL','cardNo':'8801000000000001','password':'123456','tradeAuditNo':'1'}", 2001, "不支持此交易类型")]
+        [InlineData("{'tradeType':'SALE','cardNo':'8801000000000001','totalFee':'1.00'}", 2001, "密码不能为空")]
+        [InlineData("{'tradeType':'REFUND','cardNo':'8801000000000001','password':'123456','totalFee':'1.00'}", 2001, "交易单号错误")]
+        [InlineData("{'interfaceId':'999','tradeType':'QUERY','cardNo':'8801000000000001'}", 2002, "此接口参数未定义")]
+        public void GeneralRefusesTheRequest(string request, int code, string msg)
         {
             object resObj;
             MsgInfo msgInfo;
-            Assert.False(PosProc.General(req, out resObj, out msgInfo));
+            Assert.False(PosProc.General(JObject.Parse(request), out resObj, out msgInfo));
             Assert.Null(resObj);
-            return msgInfo;
-        }
-
-        [Fact]
-        public void EmptyTradeTypeIsRefused()
-        {
-            MsgInfo msgInfo = Refused(new { tradeType = "", cardNo = "8801000000000001" });
-            Assert.Equal(2001, msgInfo.Code);
-            Assert.Equal("交易类型错误", msgInfo.Msg);
-        }
-
-        [Fact]
-        public void CancelIsNotSupportedByGeneral()
-        {
-            MsgInfo msgInfo = Refused(new { tradeType = "CANCEL", cardNo = "8801000000000001", password = "123456", tradeAuditNo = "1" });
-            Assert.Equal(2001, msgInfo.Code);
-            Assert.Equal("不支持此交易类型", msgInfo.Msg);
-        }
-
-        [Fact]
-        public void SaleWithoutPasswordIsRefused()
-        {
-            MsgInfo msgInfo = Refused(new { tradeType = "SALE", cardNo = "8801000000000001", totalFee = "1.00" });
-            Assert.Equal(2001, msgInfo.Code);
-            Assert.Equal("密码不能为空", msgInfo.Msg);
-        }
-
-        [Fact]
-        public void RefundWithoutTradeAuditNoIsRefused()
-        {
-            MsgInfo msgInfo = Refused(new { tradeType = "REFUND", cardNo = "8801000000000001", password = "123456", totalFee = "1.00" });
-            Assert.Equal(2001, msgInfo.Code);
-            Assert.Equal("交易单号错误", msgInfo.Msg);
-        }
-
-        [Fact]
-        public void UndefinedInterfaceIsRefused()
-        {
-            MsgInfo msgInfo = Refused(new { interfaceId = "999", tradeType = "QUERY", cardNo = "8801000000000001" });
-            Assert.Equal(2002, msgInfo.Code);
-            Assert.Equal("此接口参数未定义", msgInfo.Msg);
+            Assert.Equal(code, msgInfo.Code);
+            Assert.Equal(msg, msgInfo.Msg);
         }
     }
 }
