@@ -9,6 +9,8 @@ using GalreVio.InnerData;
 using GalreVio.Proc;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace GalreVio.Tests
 {
     /// <summary>
@@ -48,11 +50,11 @@ namespace GalreVio.Tests
         {
             decimal before = Balance();
             string orderNo = Guid.NewGuid().ToString("N");
-            TicketInfo ticket = Sale(orderNo, "12.50");
-            Assert.Equal(before - 12.50m, ticket.Balance);
+            TicketInfo ticket = Sale(orderNo, "0.25");
+            Assert.Equal(before - 0.25m, ticket.Balance);
 
             DataRow payment = Assert.Single(Payment(orderNo).Rows.Cast<DataRow>());
-            Assert.Equal(1250, Convert.ToInt32(payment["ACTTOTALFEE"]));
+            Assert.Equal(25, Convert.ToInt32(payment["ACTTOTALFEE"]));
             Assert.Equal(ticket.TradeAuditNo, payment["TRANSACTIONID"]);
 
             DataRow log = Assert.Single(DbHelper.SelectAll("select RESPONSE,STATUS from POS_INTERFACE_LOG where ORDERNO=:ORDERNO",
