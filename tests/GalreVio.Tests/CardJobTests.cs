@@ -117,6 +117,18 @@ namespace GalreVio.Tests
         }
 
         [Fact]
+        public void SaleWithoutItsKeyFileIsNotSent()
+        {
+            DbHelper.Execute("replace into POS_INTERFACE (ID,NAME,APPKEY,APPSECRET,URL,VAL1,VAL4,FDBH) select 2,NAME,APPKEY,'/nonexistent/key.xml',URL,VAL1,VAL4,FDBH from POS_INTERFACE where ID=1", null);
+            string orderNo = Guid.NewGuid().ToString("N");
+            object resObj;
+            MsgInfo msgInfo;
+            Assert.False(PosProc.General(new { interfaceId = "2", tradeType = "SALE", cardNo = CardNo, password = "123456", totalFee = "1", orderNo }, out resObj, out msgInfo));
+            Assert.StartsWith("签名发生异常！", msgInfo.Msg);
+            Assert.Empty(DbHelper.SelectAll("select GUID from POS_INTERFACE_LOG where ORDERNO=:ORDERNO", new { ORDERNO = orderNo }).Rows);
+        }
+
+        [Fact]
         public void SavePaymentDetailByFieldsWritesItsRow()
         {
             string orderNo = Guid.NewGuid().ToString("N");

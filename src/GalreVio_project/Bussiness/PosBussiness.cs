@@ -188,6 +188,7 @@ namespace GalreVio.Bussiness
             }
             catch (Exception)
             {
+                throw;
             }
             return strSign;
         }
