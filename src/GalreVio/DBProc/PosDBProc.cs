@@ -25,7 +25,6 @@ namespace GalreVio.DBProc
 
             try
             {
-                object obj = new object();
                 sb.Append("select ID,NAME,APPKEY,APPSECRET,URL,VAL1,VAL2,VAL3,VAL4 from POS_INTERFACE WHERE ID=:ID ");
                 if (!string.IsNullOrEmpty(reqObj.Sktno))
                 {
@@ -36,7 +35,7 @@ namespace GalreVio.DBProc
                     sb.Append(" AND (FDBH=:FDBH OR FDBH=:FDBH1) ");
                 }
 
-                obj = new
+                object obj = new
                 {
                     ID = reqObj.InterfaceId,
                     SKTNO = reqObj.Sktno,

@@ -77,7 +77,7 @@ namespace GalreVio.Proc
             msgInfo = null;
 
             //交易对象初始化
-            TradePayReq tradePayReq = new TradePayReq();
+            TradePayReq tradePayReq;
 
 
             object tradeReq;
@@ -96,7 +96,7 @@ namespace GalreVio.Proc
 
             if (isSuccess)
             {
-                R_Innner_Resp _Innner_Resp = new R_Innner_Resp();
+                R_Innner_Resp _Innner_Resp;
                 //响应转换
                 MakeResponse(innerReqObj, tradePayRes, out _Innner_Resp, out msgInfo);
                 resObj = _Innner_Resp;
@@ -120,7 +120,7 @@ namespace GalreVio.Proc
             msgInfo = null;
 
             //交易对象初始化
-            TradeQueryReq tradeQueryReq = new TradeQueryReq();
+            TradeQueryReq tradeQueryReq;
 
 
             object tradeReq;
@@ -138,7 +138,7 @@ namespace GalreVio.Proc
 
             if (isSuccess)
             {
-                R_Innner_Resp _Innner_Resp = new R_Innner_Resp();
+                R_Innner_Resp _Innner_Resp;
                 //响应转换
                 MakeResponse(innerReqObj, tradeQueryRes, out _Innner_Resp, out msgInfo);
                 resObj = _Innner_Resp;
